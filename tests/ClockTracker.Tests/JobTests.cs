@@ -15,7 +15,7 @@ namespace EVMELIO.ClockTracker.Tests
     /// <summary>One test a job of shared/JOBS.md, driving MainForm through its designer controls.</summary>
     public class JobTests
     {
-        static T Get<T>(MainForm form, string name)
+        internal static T Get<T>(MainForm form, string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
@@ -67,11 +67,6 @@ namespace EVMELIO.ClockTracker.Tests
                 }
             };
             timer.Start();
-        }
-
-        static string[] Lines(string path)
-        {
-            return File.ReadAllLines(path);
         }
 
         [Fact]
@@ -132,7 +127,7 @@ namespace EVMELIO.ClockTracker.Tests
                         Get<Button>(form, "startButton").PerformClick();
                         Assert.True(PumpUntil(() => Status(form) == "Stopped"));
                     }
-                    var lines = Lines(path);
+                    var lines = File.ReadAllLines(path);
                     Assert.Equal(2, lines.Count(l => l == "Period,Diff"));
                     Assert.Equal("Period,Diff", lines[0]);
                     foreach (var row in lines.Where(l => l != "Period,Diff"))
@@ -248,17 +243,17 @@ namespace EVMELIO.ClockTracker.Tests
                     Assert.Null(TimePeriod.Period);
                     Assert.True(Get<Button>(form, "startButton").Enabled);
                     Assert.True(Get<GroupBox>(form, "sampleTimeGroupBox").Enabled);
-                    var rows = Lines(path).Length;
+                    var rows = File.ReadAllLines(path).Length;
                     PumpUntil(() => false, 400);
-                    Assert.Equal(rows, Lines(path).Length);
+                    Assert.Equal(rows, File.ReadAllLines(path).Length);
 
                     Get<Button>(form, "startButton").PerformClick();
                     Assert.True(PumpUntil(() => Status(form) == "Running"));
                     form.Close();
                     Assert.Null(TimePeriod.Period);
-                    rows = Lines(path).Length;
+                    rows = File.ReadAllLines(path).Length;
                     PumpUntil(() => false, 400);
-                    Assert.Equal(rows, Lines(path).Length);
+                    Assert.Equal(rows, File.ReadAllLines(path).Length);
                 });
             }
             finally

@@ -33,7 +33,7 @@ namespace EVMELIO.ClockTracker.Tests
         {
             var form = new MainForm();
             var onSample = typeof(MainForm).GetMethod("OnClockSample", BindingFlags.NonPublic | BindingFlags.Instance);
-            Func<string, string> text = name => ((Label)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text;
+            Func<string, string> text = name => JobTests.Get<Label>(form, name).Text;
             try
             {
                 onSample.Invoke(form, new object[] { null, 100, 3 });
