@@ -137,8 +137,8 @@ namespace EVMELIO.ClockTracker.Tests
                         int.Parse(cells[0]);
                         int.Parse(cells[1]);
                     }
-                    var rowsOfFirstRun = Array.IndexOf(lines, "Period,Diff", 1) - 1;
-                    Assert.Equal(int.Parse(Get<Label>(form, "sampleCountLabel").Text), lines.Length - rowsOfFirstRun - 2);
+                    var rowsOfSecondRun = lines.Length - Array.LastIndexOf(lines, "Period,Diff") - 1;
+                    Assert.Equal(int.Parse(Get<Label>(form, "sampleCountLabel").Text), rowsOfSecondRun);
 
                     var badPath = Path.Combine(path + ".missing", "out.csv");
                     Get<TextBox>(form, "outputFileTextBox").Text = badPath;
