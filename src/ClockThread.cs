@@ -94,9 +94,9 @@ namespace EVMELIO.ClockTracker
                     break;
                 }
 
-                // Polls once a second so a stop request is seen within a second, raising a waiting
-                // event each time the start is still ahead.
-                if (stopEvent.WaitOne(1000))
+                // Polls at most a second at a time so a stop request is seen within a second, raising
+                // a waiting event after each wait, and wakes no later than the start time.
+                if (stopEvent.WaitOne((int)Math.Min(1000, Math.Ceiling((startTime - curClock).TotalMilliseconds))))
                 {
                     return true;
                 }
