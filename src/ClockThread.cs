@@ -17,6 +17,11 @@ namespace EVMELIO.ClockTracker
         public ClockSampleHandler ClockSample;
         public ClockStoppedHandler ClockStopped;
 
+        /// <summary>
+        /// The error that ended the last session's sampling, or null when it ended normally.
+        /// </summary>
+        public Exception Error { get; private set; }
+
         DateTime startTime;
         DateTime endTime;
         int runTime;
@@ -44,6 +49,7 @@ namespace EVMELIO.ClockTracker
             // Clears a signal left over from an earlier Stop so the new session does not end at
             // once.
             stopEvent.Reset();
+            Error = null;
 
             this.startTime = startTime;
             this.runTime = runTime;
@@ -172,8 +178,9 @@ namespace EVMELIO.ClockTracker
                     SendSample(curClock, curPeriod);
                 } while (curClock < endTime);
             }
-            catch
+            catch (Exception e)
             {
+                Error = e;
             }
             finally
             {

@@ -273,8 +273,13 @@ namespace EVMELIO.ClockTracker
 
 			// Now we're on the UI thread
 
+			Exception error = ((ClockThread)sender).Error;
 			Stop();
 			UpdateControls();
+			if (error != null)
+			{
+				MessageBox.Show(String.Format("Sampling stopped by an error [{0}]", error.Message));
+			}
 		}
 
 		#endregion
