@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EVMELIO.ClockTracker.Tests
 {
-    /// <summary>The rules of TimePeriod and ClockThread that the jobs rest on.</summary>
+    /// <summary>The rules of TimePeriod, ClockThread and MainForm's sample display.</summary>
     public class RuleTests
     {
         [Fact]
@@ -33,7 +33,7 @@ namespace EVMELIO.ClockTracker.Tests
         {
             var form = new MainForm();
             var onSample = typeof(MainForm).GetMethod("OnClockSample", BindingFlags.NonPublic | BindingFlags.Instance);
-            Func<string, string> text = name => JobTests.Get<Label>(form, name).Text;
+            Func<string, string> text = name => MainFormTests.Get<Label>(form, name).Text;
             try
             {
                 onSample.Invoke(form, new object[] { null, 100, 3 });

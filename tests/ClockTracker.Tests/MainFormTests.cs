@@ -12,8 +12,8 @@ using Xunit;
 
 namespace EVMELIO.ClockTracker.Tests
 {
-    /// <summary>One test a job of shared/JOBS.md, driving MainForm through its designer controls.</summary>
-    public class JobTests
+    /// <summary>Drives MainForm through its designer controls, as a user would.</summary>
+    public class MainFormTests
     {
         internal static T Get<T>(MainForm form, string name)
         {
